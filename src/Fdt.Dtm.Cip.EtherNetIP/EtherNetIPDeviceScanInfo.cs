@@ -17,7 +17,7 @@ namespace Fdt.Dtm.Cip.EtherNetIP
         /// Gets or sets thye NodeId of this device
         /// </summary>
         [DataMember(IsRequired = true)]
-        public Dtm.Network.Cip.EtherNetIPNodeAddress NodeID { get; set; }
+        public EtherNetIPNodeAddress NodeID { get; set; }
 
 
         /// <summary>

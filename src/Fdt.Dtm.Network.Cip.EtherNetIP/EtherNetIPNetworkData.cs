@@ -16,7 +16,7 @@ namespace Fdt.Dtm.Network.Cip.EtherNetIP
         /// <param name="node">
         /// A <see cref="CipNode"/> object used to set the <see cref="CipNetworkData.Node"/> property in the base class.
         /// </param>
-        public EtherNetIPNetworkData(Dtm.Network.Cip.CipNode node)
+        public EtherNetIPNetworkData(CipNode node)
             :
             base(node)
         { }
@@ -28,7 +28,7 @@ namespace Fdt.Dtm.Network.Cip.EtherNetIP
         /// A <see cref="FdtList"/> of <see cref="CipNode"/> objects that containes the Nodes in the network, used to set the
         /// <see cref="CipNetworkData.Nodes"/> property in the base class.
         /// </param>
-        public EtherNetIPNetworkData(FdtList<Dtm.Network.Cip.CipNode> nodes)
+        public EtherNetIPNetworkData(FdtList<CipNode> nodes)
             :
             base(nodes)
         { }
